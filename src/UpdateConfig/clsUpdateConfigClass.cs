@@ -329,9 +329,8 @@ namespace UpdateConfig
                         }
                     }
                 }
-                // This second save goes to a path built from foldername. The first save always
-                // goes to the base directory.
-                saveConfigDoc(xmlDoc, AppDomain.CurrentDomain.BaseDirectory + foldername + "FENROTOR ProcessSelfStartService.exe.config");
+                // This second save goes to the same service config as the first.
+                saveConfigDoc(xmlDoc, AppDomain.CurrentDomain.BaseDirectory + "\\FENROTOR ProcessSelfStartService.exe.config");
                 return true;
             }
             catch
@@ -401,7 +400,7 @@ namespace UpdateConfig
             }
             else
             {
-                strString = "server=" + servername + ";Initial Catalog=" + DBName + ";User ID=" + username + ";Password=" + pwd + ";Integrated Security=true;";
+                strString = "server=" + servername + ";Initial Catalog=" + DBName + ";Integrated Security=true;";
                 int i = node.ChildNodes.Count;
                 foreach (XmlNode node1 in node)
                 {
