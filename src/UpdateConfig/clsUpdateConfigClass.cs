@@ -190,7 +190,7 @@ namespace UpdateConfig
         public bool SetClientTestValue(string ipaddress)
         {
             XmlDocument xmlDoc1 = new XmlDocument();
-            xmlDoc1.Load(AppDomain.CurrentDomain.BaseDirectory + "//ServiceConfigurator.exe.Config");
+            xmlDoc1.Load(AppDomain.CurrentDomain.BaseDirectory + "//ServiceConfigurator.exe.config");
             // The nodeservice field is overwritten here and stays set after the call.
             nodeservice = xmlDoc1.SelectSingleNode("//applicationSettings");
             if (nodeservice == null) { throw new InvalidOperationException("applicationSettings section not found"); }
@@ -246,7 +246,7 @@ namespace UpdateConfig
                 }
                 // BaseDirectory normally ends with a separator, so the name is appended directly.
                 // The load above uses a different form of the same path.
-                saveConfigDoc(xmlDoc1, AppDomain.CurrentDomain.BaseDirectory + "ServiceConfigurator.exe.Config");
+                saveConfigDoc(xmlDoc1, AppDomain.CurrentDomain.BaseDirectory + "ServiceConfigurator.exe.config");
                 return true;
             }
             catch
