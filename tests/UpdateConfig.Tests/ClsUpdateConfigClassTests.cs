@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using UpdateConfig;
 using Xunit;
@@ -18,6 +19,24 @@ namespace UpdateConfig.Tests
         public ClsUpdateConfigClassTests()
         {
             File.Copy(Path.Combine(BaseDir, "stubs", ConfigName), ConfigPath, true);
+        }
+
+        /// <summary>
+        /// Runs a call in the BaseDirectory that the program has, which ends with a separator: the
+        /// code appends some file names to it directly. Under Mono the test runner's has none.
+        /// </summary>
+        private static object InProgramFolder(CrossAppDomainDelegate call)
+        {
+            AppDomain program = AppDomain.CreateDomain("ServiceConfigurator", null, new AppDomainSetup { ApplicationBase = BaseDir.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar });
+            try
+            {
+                program.DoCallBack(call);
+                return program.GetData("result");
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
         }
 
         private static string Attribute(string xpath, string name)
@@ -47,14 +66,40 @@ namespace UpdateConfig.Tests
         }
 
         [Fact]
+        public void ClientInstallationRewritesTheConfiguratorsOwnConfig()
+        {
+            string ownConfig = Path.Combine(BaseDir, "ServiceConfigurator.exe.config");
+            File.Copy(Path.Combine(BaseDir, "stubs", "ServiceConfigurator.exe.config"), ownConfig, true);
+
+            Assert.True((bool)InProgramFolder(() => AppDomain.CurrentDomain.SetData("result", new clsUpdateConfigClass().SetClientTestValue("server1"))));
+
+            XmlDocument doc = new XmlDocument();
+            doc.Load(ownConfig);
+            Assert.Equal("http://server1/ProcessService", doc.SelectSingleNode("//ServiceConfigurator.Properties.Settings/setting/value").InnerText);
+            Assert.Equal(new[] { "ServiceConfigurator.exe.config" }, Directory.GetFiles(BaseDir, "ServiceConfigurator.exe.*").Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void ServicesAreListedFromServicesXml()
+        {
+            Directory.SetCurrentDirectory(BaseDir);
+
+            Assert.Equal(new object[] { "ProcessService", "ReportService" }, config.GetServices().ToArray());
+        }
+
+        [Fact]
         public void LocalInstallationRewritesTheServiceConfig()
         {
-            Assert.True(config.SetValue("myhost", "ProcessService"));
-            config.SetServicePath("ProcessService");
+            Assert.True((bool)InProgramFolder(() =>
+            {
+                clsUpdateConfigClass program = new clsUpdateConfigClass();
+                AppDomain.CurrentDomain.SetData("result", program.SetValue("myhost", "ProcessService"));
+                program.SetServicePath("ProcessService");
+            }));
 
             Assert.Equal("http://myhost/GreyhoundSE/FENROTORProcessService/Service.svc", Attribute("//services/service/endpoint", "address"));
             Assert.Equal("http://myhost/GreyhoundSE/ProcessService/mex", Attribute("//serviceBehaviors/behavior/serviceMetadata", "httpGetUrl"));
-            Assert.Equal(BaseDir + "ProcessService.log", Attribute("configuration/userSettings/log4net/appender/file", "value"));
+            Assert.Equal(Path.Combine(BaseDir, "ProcessService.log"), Attribute("configuration/userSettings/log4net/appender/file", "value"));
         }
 
         [Fact]
