@@ -56,10 +56,10 @@ namespace UpdateConfig
                 {
                     
                     // The database connection key is left alone. Only address-like values are
-                    // rewritten to the new server.
-                    if (xmlnod.Attributes["key"].Value != "ConnectionStringServer")
+                    // rewritten to the new server. Comments and entries without a key are skipped.
+                    if (xmlnod.Attributes?["key"] != null && xmlnod.Attributes["key"].Value != "ConnectionStringServer")
                     {
-                        // A failure on one entry, such as a missing key or value attribute or an
+                        // A failure on one entry, such as a missing value attribute or an
                         // unexpected shape, skips only that entry. The loop goes on with the rest.
                         try
                         {
@@ -538,7 +538,7 @@ namespace UpdateConfig
                         string Userid = str[2].ToString();
                         strSqlUserId = Userid.Split('=')[1].ToString();
                         string password = str[3].ToString();
-                        strSqlPassword = password.Split('=')[1].ToString();
+                        strSqlPassword = password.Split(new char[] { '=' }, 2)[1].ToString();
                         string[] strintsecurity = str[4].Split('=');
                         // A fifth segment without "=" leaves strIntSecurity unchanged instead of
                         // failing.

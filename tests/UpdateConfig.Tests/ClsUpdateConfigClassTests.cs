@@ -55,6 +55,11 @@ namespace UpdateConfig.Tests
         public void ClientInstallationPointsAddressesAtTheServer()
         {
             string connection = AppSetting("ConnectionStringServer");
+            XmlDocument doc = new XmlDocument();
+            doc.Load(ConfigPath);
+            XmlNode appSettings = doc.SelectSingleNode("configuration/appSettings");
+            appSettings.PrependChild(doc.CreateComment(" service addresses "));
+            doc.Save(ConfigPath);
 
             Assert.True(config.SetClientValue("server1"));
 
