@@ -42,7 +42,7 @@ namespace ServiceConfigurator
             {
                 rdoAccess.Checked = true;
             }
-            txtMdbPath.Text = objUpdateConfig.strThird;
+            txtMdbPath.Text = objUpdateConfig.strMdbPath;
         }
 
         private void btnClientInstallation_Click(object sender, EventArgs e)

@@ -8,7 +8,7 @@ namespace UpdateConfig
     public class clsUpdateConfigClass : AppSettingsReader
     {
         public string docName = string.Empty;
-        public string strThird = string.Empty;
+        public string strMdbPath = string.Empty;
         public string strSqlServerName = string.Empty;
         public string strSqlDatabase = string.Empty;
         public string strSqlUserId = string.Empty;
@@ -518,7 +518,7 @@ namespace UpdateConfig
                         // This keeps the text between the first and second "=" of the second
                         // segment. For "Provider=X;Data Source=v:\a.mdb" it gives "v:\a.mdb". A
                         // path that contains "=" would be cut short.
-                        strThird = strf[1].Split('=')[1].ToString();
+                        strMdbPath = strf[1].Split('=')[1].ToString();
 
                     }
 

@@ -143,7 +143,7 @@ namespace UpdateConfig.Tests
             clsUpdateConfigClass reader = new clsUpdateConfigClass();
             reader.ReadConfigValue(string.Empty);
             Assert.Equal("ConnectionstringAccess", reader.ReadDefaultConnectionString());
-            Assert.Equal(@"D:\data\Track.mdb", reader.strThird);
+            Assert.Equal(@"D:\data\Track.mdb", reader.strMdbPath);
         }
 
         [Fact]
