@@ -189,10 +189,10 @@ namespace UpdateConfig
         /// <returns>Is Successfull</returns>
         public bool SetClientTestValue(string ipaddress)
         {
-            XmlDocument xmlDoc1 = new XmlDocument();
-            xmlDoc1.Load(AppDomain.CurrentDomain.BaseDirectory + "//ServiceConfigurator.exe.config");
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "//ServiceConfigurator.exe.config");
             // The nodeservice field is overwritten here and stays set after the call.
-            nodeservice = xmlDoc1.SelectSingleNode("//applicationSettings");
+            nodeservice = xmlDoc.SelectSingleNode("//applicationSettings");
             if (nodeservice == null) { throw new InvalidOperationException("applicationSettings section not found"); }
             try
             {
@@ -200,7 +200,7 @@ namespace UpdateConfig
                 XmlNode nodeIP = nodeservice.SelectSingleNode("//ServiceConfigurator.Properties.Settings");
                 if (nodeIP != null)
                 {
-                    string strip;
+                    string strServicename;
                     foreach (XmlNode xmlnod in nodeIP)
                     {
                        
@@ -209,36 +209,36 @@ namespace UpdateConfig
                         // applied to its text.
                         if (xmlnod.ChildNodes[0].InnerXml.Contains("FENROTORProcessService/"))
                         {
-                            strip = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
-                            strip = strip.Substring(1);
-                            strip = strip.Replace("FENROTORProcessService/", "");
-                            if (strip.Contains(".svc"))
+                            strServicename = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
+                            strServicename = strServicename.Substring(1);
+                            strServicename = strServicename.Replace("FENROTORProcessService/", "");
+                            if (strServicename.Contains(".svc"))
                             {
-                                strip = strip.Replace(".svc","");
+                                strServicename = strServicename.Replace(".svc","");
                             }
-                            if (strip == "Service")
+                            if (strServicename == "Service")
                             {
-                                strip = "ProcessService";
+                                strServicename = "ProcessService";
                             }
-                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strip;
+                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strServicename;
 
                         }
                         else if (xmlnod.ChildNodes[0].InnerXml.Contains("/ProcessService"))
                         {
-                            strip = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
-                            strip = strip.Substring(1);
-                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strip;
+                            strServicename = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
+                            strServicename = strServicename.Substring(1);
+                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strServicename;
                         }
 
                         else if (xmlnod.ChildNodes[0].InnerXml.Contains("/Service"))
                         {
-                            strip = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
-                            strip = strip.Substring(1);
-                            if (strip == "Service")
+                            strServicename = xmlnod.ChildNodes[0].InnerXml.Substring(xmlnod.ChildNodes[0].InnerXml.IndexOf("/", 7));
+                            strServicename = strServicename.Substring(1);
+                            if (strServicename == "Service")
                             {
-                                strip = "ProcessService";
+                                strServicename = "ProcessService";
                             }
-                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strip;
+                            xmlnod.ChildNodes[0].InnerXml = "http://" + ipaddress + "/" + strServicename;
 
                         }
 
@@ -246,7 +246,7 @@ namespace UpdateConfig
                 }
                 // BaseDirectory normally ends with a separator, so the name is appended directly.
                 // The load above uses a different form of the same path.
-                saveConfigDoc(xmlDoc1, AppDomain.CurrentDomain.BaseDirectory + "ServiceConfigurator.exe.config");
+                saveConfigDoc(xmlDoc, AppDomain.CurrentDomain.BaseDirectory + "ServiceConfigurator.exe.config");
                 return true;
             }
             catch
@@ -364,7 +364,7 @@ namespace UpdateConfig
         public void UpdateInstance(string username, string pwd, string servername,string DBName, string foldername,string authmode)
         {
             xmlDoc = new XmlDocument();
-            string strString = "";
+            string strConnectionString = "";
             loadFromConfig(foldername);
 
             // InstanceExists reloads the xmlDoc field from disk. So the document edited below is
@@ -380,37 +380,37 @@ namespace UpdateConfig
                 // The segment order server, catalog, user, password, security is what
                 // ReadConfigValue reads back by position. Reordering the segments breaks that
                 // parsing.
-                strString = "server=" + servername + ";Initial Catalog=" + DBName + ";User ID=" + username + ";Password=" + pwd + ";Integrated Security=false;";
+                strConnectionString = "server=" + servername + ";Initial Catalog=" + DBName + ";User ID=" + username + ";Password=" + pwd + ";Integrated Security=false;";
 
-                foreach (XmlNode node1 in node)
+                foreach (XmlNode n in node)
                 {
-                    if (node1.Attributes["name"].Value == "ConnectionStringServer")
+                    if (n.Attributes["name"].Value == "ConnectionStringServer")
                     {
-                        node1.Attributes["connectionString"].Value = strString;
+                        n.Attributes["connectionString"].Value = strConnectionString;
                     }
                 }
                 // This throws if the dataConfiguration section or its defaultDatabase attribute is
                 // missing. In that case nothing is saved.
-                XmlNode node2 = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
+                XmlNode nodeDataConfiguration = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
                 // defaultDatabase must equal the name of an entry that ReadDefaultConnectionString
                 // recognises. Otherwise that method returns an empty string.
-                node2.Attributes["defaultDatabase"].Value = "ConnectionStringServer";
+                nodeDataConfiguration.Attributes["defaultDatabase"].Value = "ConnectionStringServer";
 
 
             }
             else
             {
-                strString = "server=" + servername + ";Initial Catalog=" + DBName + ";Integrated Security=true;";
+                strConnectionString = "server=" + servername + ";Initial Catalog=" + DBName + ";Integrated Security=true;";
                 int i = node.ChildNodes.Count;
-                foreach (XmlNode node1 in node)
+                foreach (XmlNode n in node)
                 {
-                    if (node1.Attributes["name"].Value == "Connectionstring")
+                    if (n.Attributes["name"].Value == "Connectionstring")
                     {
-                        node1.Attributes["connectionString"].Value = strString;
+                        n.Attributes["connectionString"].Value = strConnectionString;
                     }
                 }
-                XmlNode node3 = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
-                node3.Attributes["defaultDatabase"].Value = "Connectionstring";
+                XmlNode nodeDataConfiguration = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
+                nodeDataConfiguration.Attributes["defaultDatabase"].Value = "Connectionstring";
                }
             xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "\\FENROTOR ProcessSelfStartService.exe.config");
           }
@@ -422,25 +422,25 @@ namespace UpdateConfig
         public void UpdateInstancemdb(string mdbPath,string folderName)
         {
             xmlDoc = new XmlDocument();
-            string strString = "";
+            string strConnectionString = "";
             loadFromConfig(folderName);
             XmlNode node = xmlDoc.SelectSingleNode("configuration/connectionStrings");
 
             // ReadConfigValue takes the second segment of this string as the file path. So the
             // path must come right after the first semicolon.
-            strString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdbPath;
+            strConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdbPath;
             foreach (XmlNode n in node)
             {
                 if (n.Attributes["name"].Value == "ConnectionstringAccess")
                 {
-                    n.Attributes["connectionString"].Value = strString;
+                    n.Attributes["connectionString"].Value = strConnectionString;
                 }
 
             }
-            XmlNode node1 = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
+            XmlNode nodeDataConfiguration = xmlDoc.SelectSingleNode("configuration/dataConfiguration");
             // Choosing the Access file makes it the default, replacing any SQL choice made
             // earlier.
-            node1.Attributes["defaultDatabase"].Value = "ConnectionstringAccess";
+            nodeDataConfiguration.Attributes["defaultDatabase"].Value = "ConnectionstringAccess";
             xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + "\\FENROTOR ProcessSelfStartService.exe.config");
         }
         /// <summary>
