@@ -349,7 +349,6 @@ namespace UpdateConfig
             // SetServicePath then read. The returned value is the same object.
             xmlDoc = new XmlDocument();
             xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + "\\FENROTOR ProcessSelfStartService.exe.config");
-            XmlNode node = xmlDoc.SelectSingleNode("configuration/connectionStrings");
             return xmlDoc;
         }
         /// <summary>
@@ -401,7 +400,6 @@ namespace UpdateConfig
             else
             {
                 strConnectionString = "server=" + servername + ";Initial Catalog=" + DBName + ";Integrated Security=true;";
-                int i = node.ChildNodes.Count;
                 foreach (XmlNode n in node)
                 {
                     if (n.Attributes["name"].Value == "Connectionstring")
@@ -500,11 +498,6 @@ namespace UpdateConfig
             XmlDocument xmlDoc = new XmlDocument();
             loadConfigDoc(xmlDoc);
             node = xmlDoc.SelectSingleNode("configuration/connectionStrings");
-            string ConnectionstringAccess = string.Empty;
-            string connectionstring = string.Empty;
-            string connectionstringNTLM = string.Empty;
-            string connectionDirectConStr = string.Empty;
-            string connectionDBLink = string.Empty;
             if (node == null) { throw new InvalidOperationException("connectionStrings section not found"); }
             try
             {
@@ -512,56 +505,42 @@ namespace UpdateConfig
                 {
                     if (xmlnod.Attributes["name"].Value == "ConnectionstringAccess")
                     {
-                        ConnectionstringAccess = xmlnod.Attributes["connectionString"].Value;
                         //Provider=Microsoft.Jet.OLEDB.4.0;Data Source=v:\TRACKServer.mdb
-                        string[] strf = ConnectionstringAccess.Split(';');
+                        string[] str = xmlnod.Attributes["connectionString"].Value.Split(';');
                         // This keeps the text between the first and second "=" of the second
                         // segment. For "Provider=X;Data Source=v:\a.mdb" it gives "v:\a.mdb". A
                         // path that contains "=" would be cut short.
-                        strMdbPath = strf[1].Split('=')[1].ToString();
+                        strMdbPath = str[1].Split('=')[1];
 
                     }
 
                     if (xmlnod.Attributes["name"].Value == "ConnectionStringServer")
                     {
-                        connectionstring = xmlnod.Attributes["connectionString"].Value;
-
                         // Fields are read by position, not by key, so the stored string must keep
                         // the order written by UpdateInstance. If there are fewer than four
                         // segments, IndexOutOfRange is swallowed below and the fields keep their
                         // earlier values.
-                        string[] str = connectionstring.Split(';');
-                        string serverid = str[0].ToString();
-                        strSqlServerName = serverid.Split('=')[1].ToString();
-                        string sqldatabase = str[1].ToString();
-                        strSqlDatabase = sqldatabase.Split('=')[1].ToString();
-                        string Userid = str[2].ToString();
-                        strSqlUserId = Userid.Split('=')[1].ToString();
-                        string password = str[3].ToString();
-                        strSqlPassword = password.Split(new char[] { '=' }, 2)[1].ToString();
-                        string[] strintsecurity = str[4].Split('=');
+                        string[] str = xmlnod.Attributes["connectionString"].Value.Split(';');
+                        strSqlServerName = str[0].Split('=')[1];
+                        strSqlDatabase = str[1].Split('=')[1];
+                        strSqlUserId = str[2].Split('=')[1];
+                        strSqlPassword = str[3].Split(new char[] { '=' }, 2)[1];
                         // A fifth segment without "=" leaves strIntSecurity unchanged instead of
                         // failing.
-                        if (Convert.ToBoolean(str[4].Contains("=")))
+                        if (str[4].Contains("="))
                         {
-                            strIntSecurity = strintsecurity[1].ToString();
+                            strIntSecurity = str[4].Split('=')[1];
                         }
                
                     }
                     if (xmlnod.Attributes["name"].Value == "Connectionstring")
                     {
-                        connectionstringNTLM = xmlnod.Attributes["connectionString"].Value;
                         // Here too fields are read by position. The third segment's value goes
                         // into strWindowsIntSecurity.
-                        string[] str = connectionstringNTLM.Split(';');
-                        string serverid = str[0].ToString();
-                        strSqlWindowServerName = serverid.Split('=')[1].ToString();
-
-                        string sqldatabase = str[1].ToString();
-                        strSqlWindowDatabse = sqldatabase.Split('=')[1].ToString();
-
-                        string integratedsecurity = str[2].ToString();
-                        strWindowsIntSecurity = integratedsecurity.Split('=')[1].ToString();
+                        string[] str = xmlnod.Attributes["connectionString"].Value.Split(';');
+                        strSqlWindowServerName = str[0].Split('=')[1];
+                        strSqlWindowDatabse = str[1].Split('=')[1];
+                        strWindowsIntSecurity = str[2].Split('=')[1];
                     }
 
              
@@ -589,17 +568,17 @@ namespace UpdateConfig
                 // attribute, gives an empty string.
                 if (node.Attributes["defaultDatabase"].Value == "ConnectionstringAccess")
                 {
-                    ConnectionStrname = node.Attributes["defaultDatabase"].Value.ToString();
+                    ConnectionStrname = node.Attributes["defaultDatabase"].Value;
 
                 }
                 else if (node.Attributes["defaultDatabase"].Value == "ConnectionStringServer")
                 {
-                    ConnectionStrname = node.Attributes["defaultDatabase"].Value.ToString();
+                    ConnectionStrname = node.Attributes["defaultDatabase"].Value;
 
                 }
                 else if (node.Attributes["defaultDatabase"].Value == "Connectionstring")
                 {
-                    ConnectionStrname = node.Attributes["defaultDatabase"].Value.ToString();
+                    ConnectionStrname = node.Attributes["defaultDatabase"].Value;
                 }
             }
             catch
@@ -614,20 +593,15 @@ namespace UpdateConfig
         public void SetServicePath(string FolderName)
         {
             xmlDoc = new XmlDocument();
-            string strFilepath = string.Empty;
-            XmlDocument doc = new XmlDocument();
             loadFromConfig(FolderName);
             // If this node is missing, the assignment below throws and is swallowed. The file is
             // then saved with no changes.
             XmlNode node = xmlDoc.SelectSingleNode("configuration/userSettings/log4net/appender/file");
-            if (node == null)
-            { }
             try
             {
                 // The log file is always placed in the application base directory, whatever
                 // FolderName is.
-                strFilepath = AppDomain.CurrentDomain.BaseDirectory + "ProcessService.log";
-                node.Attributes["value"].Value = strFilepath;
+                node.Attributes["value"].Value = AppDomain.CurrentDomain.BaseDirectory + "ProcessService.log";
             }
             catch
             {
